@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -26,7 +28,11 @@ namespace SolraTo.Tests
         public LauncherTests()
         {
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + Port);
-            Settings.Default.Reset();
+            // Mono's Settings.Reset() leaves values loaded from an earlier run: set each default.
+            foreach (SettingsProperty setting in Settings.Default.Properties)
+            {
+                Settings.Default[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
+            }
             Settings.Default.a3Path = Path.Combine(Stubs, "game");
             Settings.Default.ts3Path = Path.Combine(Stubs, "teamspeak");
             Settings.Default.Save();
