@@ -69,7 +69,7 @@ namespace SolraTo
 
             try
             {
-                query.Connect(new IPEndPoint(IPAddress.Parse("203.0.113.21"), 2303));
+                query.Connect(new IPEndPoint(IPAddress.Parse(serverIP.Split(':')[0]), 2303));
             }
             catch (SocketException se)
             {
@@ -650,6 +650,7 @@ namespace SolraTo
                     mallocPath = mallocFileDialog.FileName;
                     this.mallocFileTextBox.Visible = true;
                     this.mallocFileTextBox.Text = mallocPath;
+                    Properties.Settings.Default.mallocDir = mallocPath;
                 }
                 else
                 {
@@ -662,6 +663,8 @@ namespace SolraTo
                 this.mallocFileTextBox.Visible = false;
                 this.mallocFileTextBox.Text = "";
             }
+            Properties.Settings.Default.malloc = this.mallocCheckBox.Checked;
+            Properties.Settings.Default.Save();
         }
 
         private void fileOpsCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -60,6 +60,26 @@ namespace SolraTo.Tests
             }
         }
 
+        [Fact]
+        public void MallocChoiceAndDllComeBackAtNextStart()
+        {
+            StartSite();
+            string dll = Path.Combine(Path.GetTempPath(), "custom malloc.dll");
+            File.WriteAllText(dll, "");
+            List<string> dialogs;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Answering(() => ((CheckBox)Find(launcher, "mallocCheckBox")).Checked = true, Pick(dll));
+            }
+            // Restoring the box fires its handler, which opens the picker again.
+            using (SolraTo launcher = Open(out dialogs, Pick(dll)))
+            {
+                Assert.Equal(new[] { "Open" }, dialogs);
+                Assert.True(((CheckBox)Find(launcher, "mallocCheckBox")).Checked);
+                Assert.Equal(dll, Find(launcher, "mallocFileTextBox").Text);
+            }
+        }
+
         static string FindStubs()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -161,6 +181,19 @@ namespace SolraTo.Tests
                 timer.Dispose();
             }
             return seen;
+        }
+
+        /// <summary>
+        /// Answers a file picker by typing the file's path as its name and pressing Open.
+        /// </summary>
+        static Func<Form, DialogResult> Pick(string file)
+        {
+            return picker =>
+            {
+                picker.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                picker.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
+                return DialogResult.None;
+            };
         }
 
         static Control Find(Form launcher, string name)
