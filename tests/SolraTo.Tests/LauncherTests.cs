@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using SolraTo.Properties;
 using Xunit;
 
@@ -71,12 +72,170 @@ namespace SolraTo.Tests
             {
                 Answering(() => ((CheckBox)Find(launcher, "mallocCheckBox")).Checked = true, Pick(dll));
             }
+            Settings.Default.Reload();
             // Restoring the box fires its handler, which opens the picker again.
             using (SolraTo launcher = Open(out dialogs, Pick(dll)))
             {
                 Assert.Equal(new[] { "Open" }, dialogs);
                 Assert.True(((CheckBox)Find(launcher, "mallocCheckBox")).Checked);
                 Assert.Equal(dll, Find(launcher, "mallocFileTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void GameStartsWithTheCheckedOptions()
+        {
+            StartSite();
+            List<string> dialogs;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                ((Button)Find(launcher, "armaButton")).PerformClick();
+                Assert.Equal(new[] { "-connect=127.0.0.1:2302" }, WaitForStarts("game", 1));
+
+                foreach (string box in new[] { "windowedCheckBox", "cpuCountCheckBox", "exThreadsCheckBox", "fileOpsCheckBox", "textureLoadingCheckBox", "maxRAMCheckBox" })
+                {
+                    ((CheckBox)Find(launcher, box)).Checked = true;
+                }
+                ((Button)Find(launcher, "armaButton")).PerformClick();
+                Assert.Equal("-connect=127.0.0.1:2302 -cpuCount=1 -exThreads=3 -maxMem=256 -window", WaitForStarts("game", 2)[1]);
+            }
+        }
+
+        [Fact]
+        public void TeamSpeakStartsWithTheCommunityServer()
+        {
+            StartSite();
+            List<string> dialogs;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                ((Button)Find(launcher, "tsButton")).PerformClick();
+                Assert.Equal(new[] { "ts3server://127.0.0.1" }, WaitForStarts("teamspeak", 1));
+            }
+        }
+
+        [Fact]
+        public void EachClickOnThePageBoxShowsTheNextNewsItemAndWraps()
+        {
+            StartSite();
+            List<string> dialogs;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Control page = Find(launcher, "newsItemSelectionTextBox");
+                foreach (string expected in new[] { "2/3 New police vehicles", "3/3 Welcome", "1/3 Server restart schedule" })
+                {
+                    Raise(page, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.Equal(expected, page.Text.Replace(" - Click here to change", "") + " " + Find(launcher, "newsTitleTextBox").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void CheckedOptionsAndSliderValuesComeBackAtNextStart()
+        {
+            StartSite();
+            List<string> dialogs;
+            int cores = Environment.ProcessorCount;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                foreach (string box in new[] { "hyperthreadingCheckBox", "windowedCheckBox", "exThreadsCheckBox", "geometryLoadingCheckBox", "cpuCountCheckBox", "maxRAMCheckBox", "maxVRAMCheckBox" })
+                {
+                    ((CheckBox)Find(launcher, box)).Checked = true;
+                }
+                Slide(Find(launcher, "cpuCountNumTrackBar"), cores);
+                Slide(Find(launcher, "maxRAMTrackBar"), 1024);
+                Slide(Find(launcher, "maxVRAMTrackBar"), 512);
+            }
+            Settings.Default.Reload();
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Assert.Equal(
+                    new[] { true, true, true, false, true, false, true, true, true },
+                    new[] { "hyperthreadingCheckBox", "windowedCheckBox", "exThreadsCheckBox", "fileOpsCheckBox", "geometryLoadingCheckBox", "textureLoadingCheckBox", "cpuCountCheckBox", "maxRAMCheckBox", "maxVRAMCheckBox" }
+                        .Select(box => ((CheckBox)Find(launcher, box)).Checked));
+                Assert.Equal(
+                    new[] { cores + "/" + cores, "1024/1024", "512/512" },
+                    new[] { "cpuCountNumTrackBar/numCoresTextBox", "maxRAMTrackBar/maxRAMTextBox", "maxVRAMTrackBar/maxVRAMTextBox" }
+                        .Select(pair => pair.Split('/'))
+                        .Select(pair => ((TrackBar)Find(launcher, pair[0])).Value + "/" + Find(launcher, pair[1]).Text));
+            }
+        }
+
+        [Fact]
+        public void InstallFoldersComeFromTheRegistryElseFromFolderDialogs()
+        {
+            StartSite();
+            string game = Path.Combine(Stubs, "game");
+            string teamSpeak = Path.Combine(Stubs, "teamspeak");
+            RegistryKey machine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+            List<string> dialogs;
+            try
+            {
+                machine.CreateSubKey(@"software\bohemia interactive\arma 3").SetValue("main", game);
+                machine.CreateSubKey(@"software\TeamSpeak 3 Client").SetValue("", teamSpeak);
+                Settings.Default.a3Path = Settings.Default.ts3Path = "";
+                using (Open(out dialogs))
+                {
+                    Assert.Empty(dialogs);
+                }
+                Settings.Default.Reload();
+                Assert.Equal(new[] { game, teamSpeak }, new[] { Settings.Default.a3Path, Settings.Default.ts3Path });
+            }
+            finally
+            {
+                machine.DeleteSubKeyTree(@"software\bohemia interactive\arma 3", false);
+                machine.DeleteSubKeyTree(@"software\TeamSpeak 3 Client", false);
+            }
+
+            Settings.Default.a3Path = Settings.Default.ts3Path = "";
+            using (Open(out dialogs, form => DialogResult.OK, Choose(game, DialogResult.OK), form => DialogResult.OK, Choose(teamSpeak, DialogResult.OK)))
+            {
+                Assert.Equal(new[] { "Can not auto find A3 directory. Please select the exe.", "Browse For Folder", "Can not auto find TS directory. Please select the exe.", "Browse For Folder" }, dialogs);
+            }
+            Settings.Default.Reload();
+            Assert.Equal(new[] { game, teamSpeak }, new[] { Settings.Default.a3Path, Settings.Default.ts3Path });
+        }
+
+        [Fact]
+        public void ChangeFolderButtonsSaveTheFolderOnlyOnOk()
+        {
+            StartSite();
+            List<string> dialogs;
+            string folder = Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                foreach (string[] pair in new[] { new[] { "changeA3PathButton", "a3Path" }, new[] { "changeTSPathButton", "ts3Path" } })
+                {
+                    Answering(((Button)Find(launcher, pair[0])).PerformClick, Choose(folder, DialogResult.OK));
+                    Answering(((Button)Find(launcher, pair[0])).PerformClick, Choose(Stubs, DialogResult.Cancel));
+                    Settings.Default.Reload();
+                    Assert.Equal(folder, Settings.Default[pair[1]]);
+                }
+            }
+        }
+
+        [Fact]
+        public void SiteProblemsAreReportedAndTheDefaultsStay()
+        {
+            List<string> dialogs;
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Assert.Equal(2, dialogs.Count);
+                Assert.Equal("Can not get news", dialogs[1]);
+                ((Button)Find(launcher, "tsButton")).PerformClick();
+                Assert.Equal(new[] { "ts3server://ts.community.example" }, WaitForStarts("teamspeak", 1));
+            }
+
+            // A newer version on the site, and no news feed.
+            string folder = Path.Combine(Path.GetTempPath(), "solrato-site");
+            Directory.CreateDirectory(Path.Combine(folder, "launcher"));
+            File.WriteAllText(Path.Combine(folder, "launcher", "info.xml"), File.ReadAllText(Path.Combine(Stubs, "site", "launcher", "info.xml")).Replace("<version>1.0<", "<version>2.0<"));
+            StartSite(folder);
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Assert.Equal(new[] { "A new update is available. Click okay to update.", "Can not get news" }, dialogs);
+                Assert.Equal(
+                    new[] { "Page Number", "News Title", "Date", "Text body" },
+                    new[] { "newsItemSelectionTextBox", "newsTitleTextBox", "newsDateTextBox", "newsDescriptionRichTextBox" }.Select(box => Find(launcher, box).Text));
             }
         }
 
@@ -156,6 +315,8 @@ namespace SolraTo.Tests
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
+                // A dialog component shows the same form each time: answer it again once it closed.
+                answered.RemoveWhere(form => !form.Visible);
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (dialog.Modal && answered.Add(dialog))
@@ -184,6 +345,19 @@ namespace SolraTo.Tests
         }
 
         /// <summary>
+        /// Answers a folder dialog: the folder is chosen, then the dialog closed with the answer.
+        /// </summary>
+        static Func<Form, DialogResult> Choose(string folder, DialogResult answer)
+        {
+            return dialog =>
+            {
+                FolderBrowserDialog browser = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                browser.SelectedPath = folder;
+                return answer;
+            };
+        }
+
+        /// <summary>
         /// Answers a file picker by typing the file's path as its name and pressing Open.
         /// </summary>
         static Func<Form, DialogResult> Pick(string file)
@@ -194,6 +368,35 @@ namespace SolraTo.Tests
                 picker.Controls.OfType<Button>().Single(button => button.Text == "Open").PerformClick();
                 return DialogResult.None;
             };
+        }
+
+        /// <summary>
+        /// Moves a slider to the value as a user's drag does, which raises its Scroll event.
+        /// </summary>
+        static void Slide(Control slider, int value)
+        {
+            ((TrackBar)slider).Value = value;
+            Raise(slider, "OnScroll", EventArgs.Empty);
+        }
+
+        static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// The command lines that a stand-in in stubs/ has logged, once there are as many as
+        /// expected or after ten seconds.
+        /// </summary>
+        static string[] WaitForStarts(string stub, int expected)
+        {
+            string[] starts = new string[0];
+            for (int tries = 0; tries < 100 && starts.Length < expected; tries++)
+            {
+                Thread.Sleep(100);
+                starts = File.Exists(StartedLog(stub)) ? File.ReadAllLines(StartedLog(stub)) : starts;
+            }
+            return starts;
         }
 
         static Control Find(Form launcher, string name)
