@@ -720,7 +720,8 @@ namespace SolraTo
         }
 
         /// <summary>
-        /// Same as above for TeamSpeak. The folder is saved only on OK.
+        /// Same as above for TeamSpeak. The folder is saved only on OK, and the TeamSpeak start
+        /// info is rebuilt from it.
         /// </summary>
         private void changeTSPathButton_Click(object sender, EventArgs e)
         {
@@ -730,6 +731,7 @@ namespace SolraTo
                 ts3Path = folderBrowserDialog.SelectedPath;
                 Properties.Settings.Default.ts3Path = ts3Path;
                 Properties.Settings.Default.Save();
+                makeProcesses(); //Point the TeamSpeak start info at the new folder.
             }
         }
 

@@ -110,6 +110,15 @@ namespace SolraTo.Tests
             {
                 ((Button)Find(launcher, "tsButton")).PerformClick();
                 Assert.Equal(new[] { "ts3server://127.0.0.1" }, WaitForStarts("teamspeak", 1));
+
+                // After "Change TS dir" the client in the new folder starts.
+                string folder = Path.Combine(Path.GetTempPath(), "solrato-teamspeak");
+                Directory.CreateDirectory(folder);
+                File.Copy(Path.Combine(Stubs, "teamspeak", "ts3client_win64.exe"), Path.Combine(folder, "ts3client_win64.exe"), true);
+                File.Delete(Path.Combine(folder, "started.log"));
+                Answering(((Button)Find(launcher, "changeTSPathButton")).PerformClick, Choose(folder, DialogResult.OK));
+                ((Button)Find(launcher, "tsButton")).PerformClick();
+                Assert.Equal(new[] { "ts3server://127.0.0.1" }, WaitForStarts(folder, 1));
             }
         }
 
@@ -385,8 +394,8 @@ namespace SolraTo.Tests
         }
 
         /// <summary>
-        /// The command lines that a stand-in in stubs/ has logged, once there are as many as
-        /// expected or after ten seconds.
+        /// The command lines that a stand-in in stubs/ (or in the folder named) has logged, once
+        /// there are as many as expected or after ten seconds.
         /// </summary>
         static string[] WaitForStarts(string stub, int expected)
         {
