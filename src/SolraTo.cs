@@ -79,8 +79,8 @@ namespace SolraTo
 
         /// <summary>
         /// Reads version, TeamSpeak address and game server address from the info XML. If the
-        /// download fails, it returns before reading anything, so the built-in defaults stay in
-        /// use.
+        /// download or its parsing fails, it returns before reading anything, so the built-in
+        /// defaults stay in use.
         /// </summary>
         void getInfo()
         {
@@ -90,7 +90,7 @@ namespace SolraTo
                 doc = new XmlDocument();
                 doc.Load(infoURL);
             }
-            catch (WebException we)
+            catch (Exception we)
             {
                 MessageBox.Show(we.Message);
                 return;
@@ -148,8 +148,8 @@ namespace SolraTo
 
         /// <summary>
         /// Appends one NewsItem per RSS channel item, then shows the item at currentNewsItem, which
-        /// is 0 on first load. If the feed cannot be downloaded, the list stays empty and the news
-        /// boxes keep their designer text.
+        /// is 0 on first load. If the feed cannot be downloaded or parsed, the list stays empty and
+        /// the news boxes keep their designer text.
         /// </summary>
         void fetchNews()
         {
@@ -159,7 +159,7 @@ namespace SolraTo
             {
                 doc.Load(rssFeed);
             }
-            catch (WebException)
+            catch (Exception)
             {
                 MessageBox.Show("Can not get news");
                 return;

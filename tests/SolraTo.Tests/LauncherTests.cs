@@ -246,6 +246,16 @@ namespace SolraTo.Tests
                     new[] { "Page Number", "News Title", "Date", "Text body" },
                     new[] { "newsItemSelectionTextBox", "newsTitleTextBox", "newsDateTextBox", "newsDescriptionRichTextBox" }.Select(box => Find(launcher, box).Text));
             }
+
+            // An info file and a news feed that are not well-formed XML.
+            Directory.CreateDirectory(Path.Combine(folder, "rss", "ccs"));
+            File.WriteAllText(Path.Combine(folder, "launcher", "info.xml"), "<server><version>1.0</version>");
+            File.WriteAllText(Path.Combine(folder, "rss", "ccs", "1c1-articles.rss"), "<rss><channel>");
+            using (SolraTo launcher = Open(out dialogs))
+            {
+                Assert.Equal(2, dialogs.Count);
+                Assert.Equal("Can not get news", dialogs[1]);
+            }
         }
 
         static string FindStubs()
