@@ -115,7 +115,7 @@ namespace SolraTo.Tests
                 string folder = Path.Combine(Path.GetTempPath(), "solrato-teamspeak");
                 Directory.CreateDirectory(folder);
                 File.Copy(Path.Combine(Stubs, "teamspeak", "ts3client_win64.exe"), Path.Combine(folder, "ts3client_win64.exe"), true);
-                File.Delete(Path.Combine(folder, "started.log"));
+                File.Delete(StartedLog(folder));
                 Answering(((Button)Find(launcher, "changeTSPathButton")).PerformClick, Choose(folder, DialogResult.OK));
                 ((Button)Find(launcher, "tsButton")).PerformClick();
                 Assert.Equal(new[] { "ts3server://127.0.0.1" }, WaitForStarts(folder, 1));
