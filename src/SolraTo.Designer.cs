@@ -81,7 +81,7 @@ namespace SolraTo
             this.armaButton.TabIndex = 4;
             this.armaButton.Theme = MetroFramework.MetroThemeStyle.Dark;
             this.armaButton.UseSelectable = true;
-            this.armaButton.Click += new System.EventHandler(this.metroButton3_Click);
+            this.armaButton.Click += new System.EventHandler(this.armaButton_Click);
             // 
             // webButton
             // 
@@ -95,7 +95,7 @@ namespace SolraTo
             this.webButton.TabIndex = 5;
             this.webButton.Theme = MetroFramework.MetroThemeStyle.Dark;
             this.webButton.UseSelectable = true;
-            this.webButton.Click += new System.EventHandler(this.metroButton1_Click_1);
+            this.webButton.Click += new System.EventHandler(this.webButton_Click);
             // 
             // windowedCheckBox
             // 

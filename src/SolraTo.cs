@@ -296,7 +296,7 @@ namespace SolraTo
             a3Process.FileName = a3Path + "\\arma3.exe";
         }
 
-        private void metroButton1_Click_1(object sender, EventArgs e)
+        private void webButton_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(this.website);
         }
@@ -484,7 +484,7 @@ namespace SolraTo
         /// The start info is rebuilt right before starting, so option changes made since startup
         /// take effect.
         /// </summary>
-        private void metroButton3_Click(object sender, EventArgs e)
+        private void armaButton_Click(object sender, EventArgs e)
         {
             makeA3Process();
             System.Diagnostics.Process.Start(a3Process);
