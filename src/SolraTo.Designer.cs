@@ -44,7 +44,7 @@ namespace SolraTo
             this.newsDateTextBox = new System.Windows.Forms.TextBox();
             this.newsTitleTextBox = new System.Windows.Forms.TextBox();
             this.newsDescriptionRichTextBox = new System.Windows.Forms.RichTextBox();
-            this.serverInfoRichTextBox = new System.Windows.Forms.TextBox();
+            this.serverInfoTextBox = new System.Windows.Forms.TextBox();
             this.autoJoinNoAskCheckBox = new MetroFramework.Controls.MetroCheckBox();
             this.autoJoinAskCheckBox = new MetroFramework.Controls.MetroCheckBox();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
@@ -446,20 +446,20 @@ namespace SolraTo
             this.newsDescriptionRichTextBox.TabIndex = 24;
             this.newsDescriptionRichTextBox.Text = "Text body";
             // 
-            // serverInfoRichTextBox
+            // serverInfoTextBox
             // 
-            this.serverInfoRichTextBox.BackColor = System.Drawing.Color.DeepSkyBlue;
-            this.serverInfoRichTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.serverInfoRichTextBox.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.serverInfoRichTextBox.ForeColor = System.Drawing.Color.Transparent;
-            this.serverInfoRichTextBox.Location = new System.Drawing.Point(29, 402);
-            this.serverInfoRichTextBox.Multiline = true;
-            this.serverInfoRichTextBox.Name = "serverInfoRichTextBox";
-            this.serverInfoRichTextBox.ReadOnly = true;
-            this.serverInfoRichTextBox.Size = new System.Drawing.Size(245, 189);
-            this.serverInfoRichTextBox.TabIndex = 25;
-            this.serverInfoRichTextBox.Text = "\r\nSERVER INFO\r\n\r\nPlayers Online\r\n\r\n\r\n";
-            this.serverInfoRichTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.serverInfoTextBox.BackColor = System.Drawing.Color.DeepSkyBlue;
+            this.serverInfoTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.serverInfoTextBox.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.serverInfoTextBox.ForeColor = System.Drawing.Color.Transparent;
+            this.serverInfoTextBox.Location = new System.Drawing.Point(29, 402);
+            this.serverInfoTextBox.Multiline = true;
+            this.serverInfoTextBox.Name = "serverInfoTextBox";
+            this.serverInfoTextBox.ReadOnly = true;
+            this.serverInfoTextBox.Size = new System.Drawing.Size(245, 189);
+            this.serverInfoTextBox.TabIndex = 25;
+            this.serverInfoTextBox.Text = "\r\nSERVER INFO\r\n\r\nPlayers Online\r\n\r\n\r\n";
+            this.serverInfoTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // autoJoinNoAskCheckBox
             // 
@@ -508,7 +508,7 @@ namespace SolraTo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(915, 857);
-            this.Controls.Add(this.serverInfoRichTextBox);
+            this.Controls.Add(this.serverInfoTextBox);
             this.Controls.Add(this.newsDescriptionRichTextBox);
             this.Controls.Add(this.newsTitleTextBox);
             this.Controls.Add(this.newsDateTextBox);
@@ -561,7 +561,7 @@ namespace SolraTo
         private System.Windows.Forms.TextBox newsDateTextBox;
         private System.Windows.Forms.TextBox newsTitleTextBox;
         private System.Windows.Forms.RichTextBox newsDescriptionRichTextBox;
-        private System.Windows.Forms.TextBox serverInfoRichTextBox;
+        private System.Windows.Forms.TextBox serverInfoTextBox;
         private MetroFramework.Controls.MetroCheckBox autoJoinNoAskCheckBox;
         private MetroFramework.Controls.MetroCheckBox autoJoinAskCheckBox;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
