@@ -15,12 +15,12 @@ namespace SolraTo
     public partial class SolraTo : MetroForm
     {
         String a3Path = "";
+        String mallocPath = "";
+        String ts3Path = "";
         /// <summary>
         /// The port in this default is kept; getInfo replaces the whole string with the "altisip"
         /// value from the info file when that file loads.
         /// </summary>
-        String mallocPath = "";
-        String ts3Path = "";
         String serverIP = "203.0.113.21:2302";
 
         private int currentNewsItem;
