@@ -90,9 +90,9 @@ namespace SolraTo
                 doc = new XmlDocument();
                 doc.Load(infoURL);
             }
-            catch (Exception we)
+            catch (Exception ex)
             {
-                MessageBox.Show(we.Message);
+                MessageBox.Show(ex.Message);
                 return;
             }
 
