@@ -232,36 +232,36 @@ namespace SolraTo
             // three give 7, and none checked gives 0.
             if (this.exThreadsCheckBox.Checked)
             {
-                int temp = 0;
+                int exThreadsMask = 0;
                 if((this.fileOpsCheckBox.Checked == true) && (this.geometryLoadingCheckBox.Checked == false) && (this.textureLoadingCheckBox.Checked == false))
                 {
-                    temp = 1;
+                    exThreadsMask = 1;
                 }
                 else if ((this.fileOpsCheckBox.Checked == false) && (this.geometryLoadingCheckBox.Checked == false) && (this.textureLoadingCheckBox.Checked == true))
                 {
-                    temp = 2;
+                    exThreadsMask = 2;
                 }
                 else if ((this.fileOpsCheckBox.Checked == true) && (this.geometryLoadingCheckBox.Checked == false) && (this.textureLoadingCheckBox.Checked == true))
                 {
-                    temp = 3;
+                    exThreadsMask = 3;
                 }
                 else if ((this.fileOpsCheckBox.Checked == false) && (this.geometryLoadingCheckBox.Checked == true) && (this.textureLoadingCheckBox.Checked == false))
                 {
-                    temp = 4;
+                    exThreadsMask = 4;
                 }
                 else if ((this.fileOpsCheckBox.Checked == true) && (this.geometryLoadingCheckBox.Checked == true) && (this.textureLoadingCheckBox.Checked == false))
                 {
-                    temp = 5;
+                    exThreadsMask = 5;
                 }
                 else if ((this.fileOpsCheckBox.Checked == false) && (this.geometryLoadingCheckBox.Checked == true) && (this.textureLoadingCheckBox.Checked == true))
                 {
-                    temp = 6;
+                    exThreadsMask = 6;
                 }
                 else if ((this.fileOpsCheckBox.Checked == true) && (this.geometryLoadingCheckBox.Checked == true) && (this.textureLoadingCheckBox.Checked == true))
                 {
-                    temp = 7;
+                    exThreadsMask = 7;
                 }
-                arguments += " -exThreads=" + temp.ToString();
+                arguments += " -exThreads=" + exThreadsMask.ToString();
             }
 
             if (this.hyperthreadingCheckBox.Checked)
