@@ -171,9 +171,9 @@ namespace SolraTo
             foreach (XmlElement node in doc.DocumentElement.SelectNodes("channel/item"))
             {
                 NewsItem newNewsItem = new NewsItem();
-                newNewsItem.title = node.SelectSingleNode("title").InnerText.ToString();
-                newNewsItem.description = node.SelectSingleNode("description").InnerText.ToString();
-                newNewsItem.publishDate = node.SelectSingleNode("pubDate").InnerText.ToString();
+                newNewsItem.title = node.SelectSingleNode("title").InnerText;
+                newNewsItem.description = node.SelectSingleNode("description").InnerText;
+                newNewsItem.publishDate = node.SelectSingleNode("pubDate").InnerText;
 
                 newsItems.Add(newNewsItem);
             }
@@ -469,8 +469,8 @@ namespace SolraTo
             }
 
             //Paths
-            this.a3Path = Properties.Settings.Default.a3Path.ToString();
-            this.ts3Path = Properties.Settings.Default.ts3Path.ToString();
+            this.a3Path = Properties.Settings.Default.a3Path;
+            this.ts3Path = Properties.Settings.Default.ts3Path;
 
 
         }
