@@ -409,11 +409,12 @@ namespace SolraTo.Tests
         /// </summary>
         static string[] WaitForStarts(string stub, int expected)
         {
+            string log = StartedLog(stub);
             string[] starts = new string[0];
             for (int tries = 0; tries < 100 && starts.Length < expected; tries++)
             {
                 Thread.Sleep(100);
-                starts = File.Exists(StartedLog(stub)) ? File.ReadAllLines(StartedLog(stub)) : starts;
+                starts = File.Exists(log) ? File.ReadAllLines(log) : starts;
             }
             return starts;
         }
